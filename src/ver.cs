@@ -1,0 +1,16 @@
+/*
+ * An empty component: Start and the mouse-down handler do nothing.
+ */
+using UnityEngine;
+
+public class ver : MonoBehaviour {
+
+	void Start () {
+	
+	}
+
+    private void OnMouseDown()
+    {
+        
+    }
+}
