@@ -8,7 +8,7 @@ public class Roket_Info_Ac : MonoBehaviour
     public TextMesh Isım;
     public TextMesh Isım_Golge;
     bool satın_al;
-    public Scrool_Script Scrool;
+    public Hakkinda_Scrool Scrool;
     // Start is called before the first frame update
     void Start()
     {
