@@ -54,7 +54,7 @@ public class Hakkinda_Scrool : MonoBehaviour
 
 	private Vector2 Mouse;
 
-	private bool basıldı;
+	private bool basıldı = true;
 
 	private float hız;
 }

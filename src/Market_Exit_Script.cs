@@ -32,7 +32,7 @@ public class Market_Exit_Script : MonoBehaviour {
             Kapat.SetActive(false);
             
         }
-        if (gameObject.name == "Exit_Button_Internet") {
+        else if (gameObject.name == "Exit_Button_Internet") {
             Kapat.SetActive(false);
         }
         else if (gameObject.tag == "Kafa_Info" || gameObject.tag == "Roketler") {

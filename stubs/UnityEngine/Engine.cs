@@ -185,6 +185,9 @@ namespace UnityEngine
 
     public static class Resources
     {
+        /// <summary>Every object of the scene, active or not.</summary>
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object => GameObject.all.OfType<T>().ToArray();
+
         /// <summary>A blank placeholder named after the last part of the path.</summary>
         public static T Load<T>(string path) where T : Object
         {

@@ -51,6 +51,8 @@ namespace UnityEngine
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
+        public T[] GetComponents<T>() => components.OfType<T>().ToArray();
+
         /// <summary>Searches this object first, then its children depth first, active objects only.</summary>
         public T GetComponentInChildren<T>()
         {
