@@ -94,10 +94,10 @@ public static class Program
                 Engine.Frame();
                 break;
             case "touch" when w.Count == 3 && (a = Target(w[1])) != null && (b = Target(w[2])) != null:
-                if (!Engine.Contact(a, b, true, 2)) Console.WriteLine("no contact: " + w[1] + " and " + w[2] + " need enabled colliders");
+                if (!Engine.Contact(a, b, true, 2)) Console.WriteLine("no contact: " + w[1] + " and " + w[2] + " must be active with enabled colliders");
                 break;
             case "pass" when w.Count == 3 && (a = Target(w[1])) != null && (b = Target(w[2])) != null:
-                if (!Engine.Contact(a, b, false, 1)) Console.WriteLine("no contact: " + w[1] + " and " + w[2] + " need enabled colliders");
+                if (!Engine.Contact(a, b, false, 1)) Console.WriteLine("no contact: " + w[1] + " and " + w[2] + " must be active with enabled colliders");
                 break;
             case "send" when w.Count == 3 && (a = Target(w[1])) != null:
                 var targets = a.GetComponents<Component>()

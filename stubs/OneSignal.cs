@@ -4,7 +4,7 @@
  */
 public class OneSignal
 {
-    public enum OSInFocusDisplayOption { None, InAppAlert, Notification }
+    public enum OSInFocusDisplayOption { Notification }
 
     public delegate void NotificationOpened(OSNotificationOpenedResult result);
 

@@ -78,7 +78,7 @@ namespace UnityEngine
         {
             var ca = a.GetComponent<Collider2D>();
             var cb = b.GetComponent<Collider2D>();
-            if (ca == null || cb == null || !ca.enabled || !cb.enabled) return false;
+            if (ca == null || cb == null || !ca.enabled || !cb.enabled || !a.activeInHierarchy || !b.activeInHierarchy) return false;
             var body = a.GetComponent<Rigidbody2D>();
             if (collision && body != null && body.velocity.y < 0)
             {
@@ -154,9 +154,9 @@ namespace UnityEngine
         public static void PressKey(string name) => keysDown.Add(name);
     }
 
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
-    public enum RuntimePlatform { OSXPlayer, WindowsPlayer, IPhonePlayer, Android, LinuxPlayer }
+    public enum RuntimePlatform { OSXPlayer, IPhonePlayer, LinuxPlayer }
 
     public static class Application
     {

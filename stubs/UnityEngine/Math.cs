@@ -50,15 +50,7 @@ namespace UnityEngine
 
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 
-        /// <summary>Rotations about z, then x, then y, in degrees, as Unity orders them.</summary>
-        public static Quaternion Euler(float x, float y, float z)
-        {
-            double hx = x * Math.PI / 360, hy = y * Math.PI / 360, hz = z * Math.PI / 360;
-            double cx = Math.Cos(hx), sx = Math.Sin(hx), cy = Math.Cos(hy), sy = Math.Sin(hy), cz = Math.Cos(hz), sz = Math.Sin(hz);
-            return new Quaternion((float)(cy * sx * cz + sy * cx * sz), (float)(sy * cx * cz - cy * sx * sz),
-                (float)(cy * cx * sz - sy * sx * cz), (float)(cy * cx * cz + sy * sx * sz));
-        }
-
+        /// <summary>In degrees, for rotations about z, then x, then y, as Unity orders them.</summary>
         public Vector3 eulerAngles
         {
             get

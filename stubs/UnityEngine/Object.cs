@@ -103,11 +103,7 @@ namespace UnityEngine
         public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
         public Vector3 localEulerAngles { get; set; }
 
-        public Quaternion localRotation
-        {
-            get => Quaternion.Euler(localEulerAngles.x, localEulerAngles.y, localEulerAngles.z);
-            set => localEulerAngles = value.eulerAngles;
-        }
+        public Quaternion localRotation { set => localEulerAngles = value.eulerAngles; }
 
         public Vector3 position
         {
