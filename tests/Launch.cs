@@ -16,11 +16,16 @@ static class Launch
     public static readonly string[] Menu = { "frames 300" };
     public static readonly string[] Run = { "frames 300", "click Play_Button", "frames 150" };
 
-    public static string NewPrefs()
+    /// <summary>The phones of this test run, emptied when it begins.</summary>
+    static readonly string Folder = Path.Combine(Path.GetTempPath(), "game-tests");
+
+    static Launch()
     {
-        var file = Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid() + ".prefs");
-        return file;
+        if (Directory.Exists(Folder)) Directory.Delete(Folder, true);
+        Directory.CreateDirectory(Folder);
     }
+
+    public static string NewPrefs() => Path.Combine(Folder, Guid.NewGuid() + ".prefs");
 
     /// <summary>A phone that has launched the game once, then has this progress stored.</summary>
     public static string Saved(params (string key, int value)[] values)
