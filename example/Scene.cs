@@ -240,45 +240,34 @@ public static class Scene
         animasyon.Sensor_Kac = Label("Sensor_Kac", hud);
         var donme = Label("Donme_Text", hud).gameObject;
         donme.AddComponent<donme_control>();
+        var tryNow = Obj("Try_Now_Screen", hud, active: false);
         foreach (var p in new[] { pauseStart, screenPause })
         {
-            p.Try_Now_Screen = null; p.Sabit_Zemin = zemin; p.Pause_Menu = pauseMenu; p.Elmas_Market = elmasMarket; p.Ses_Source = sounds;
+            p.Try_Now_Screen = tryNow; p.Sabit_Zemin = zemin; p.Pause_Menu = pauseMenu; p.Elmas_Market = elmasMarket; p.Ses_Source = sounds;
         }
         foreach (var z in platforms) z.Pause_Button = pauseButton;
 
-        // Skills.
-        Skill_Script Skill(string name, GameObject upgrade)
+        // Skills, each with its upgrade button, which shows the price.
+        void Skill(string name, string upgradeName)
         {
-            var g = Clickable(name, skiller);
-            var s = g.AddComponent<Skill_Script>();
-            s.Char = karakter; s.Skill_Sesi = skillSesi; s.Pause_Script = pauseStart; s.Elmas_Marketi = elmasMarket; s.Main_Camera = cam;
-            s.Circle = Obj("Circle", g, active: false);
-            s.Kilit = Obj("Kilit", g);
-            s.Satın_Al = Obj("Satin_Al_Isareti", g, active: false);
-            s.Skill_Level_Text_Bg = Obj("Seviye_Bg", g, active: false);
+            var upgrade = Clickable(upgradeName, skiller, active: false).AddComponent<Skill_Script>();
+            var s = Clickable(name, skiller).AddComponent<Skill_Script>();
+            upgrade.Elmas_Marketi = s.Elmas_Marketi = elmasMarket;
+            upgrade.Main_Camera = s.Main_Camera = cam;
+            s.Char = karakter; s.Skill_Sesi = skillSesi; s.Pause_Script = pauseStart;
+            s.Circle = Obj("Circle", s.gameObject, active: false);
+            s.Kilit = Obj("Kilit", s.gameObject);
+            s.Satın_Al = Obj("Satin_Al_Isareti", s.gameObject, active: false);
+            s.Skill_Level_Text_Bg = Obj("Seviye_Bg", s.gameObject, active: false);
             s.Skill_Level_Text = Label("Seviye", s.Skill_Level_Text_Bg);
-            s.CoolDown = Label("CoolDown", g);
-            s.Upgrade = upgrade;
-            if (upgrade != null)
-            {
-                s.Fiyat_Text = upgrade.GetComponent<Skill_Script>().Fiyat_Text = Label("Fiyat", upgrade);
-                var u = upgrade.GetComponent<Skill_Script>();
-                u.Elmas_Marketi = elmasMarket; u.Main_Camera = cam;
-            }
-            return s;
+            s.CoolDown = Label("CoolDown", s.gameObject);
+            s.Upgrade = upgrade.gameObject;
+            s.Fiyat_Text = upgrade.Fiyat_Text = Label("Fiyat", upgrade.gameObject);
         }
-        GameObject Upgrade(string name)
-        {
-            var g = Clickable(name, skiller, active: false);
-            g.AddComponent<Skill_Script>();
-            return g;
-        }
-        Skill("2x_Skill", Upgrade("2x_Upgrade"));
-        Skill("Roket_Skill", Upgrade("Roket_Upgrade"));
+        Skill("2x_Skill", "2x_Upgrade");
+        Skill("Roket_Skill", "Roket_Upgrade");
 
         // Try Now.
-        var tryNow = Obj("Try_Now_Screen", hud, active: false);
-        pauseStart.Try_Now_Screen = screenPause.Try_Now_Screen = tryNow;
         var internetYok = Obj("Internet_Yok", tryNow, active: false);
         var elmasYok = Obj("Elmas_Yok", tryNow, active: false);
         var elmasHak = Label("Elmas_Hak_Text", tryNow, "Hak\n1");

@@ -8,9 +8,6 @@ using static Launch;
 
 public class JobTests
 {
-    static readonly string[] Bounce = { "touch Karakter Zemin_Grass_Sabit" };
-    static readonly string[] Fall = { "touch Karakter Zemin_Grass_Sabit", "frames 120" };
-
     [Fact]
     public void FirstLaunchSeedsTheDefaultsAndALaterLaunchKeepsTheProgress()
     {
@@ -157,27 +154,27 @@ public class JobTests
     public void AFallOpensTryNowWhoseCountdownEndsInGameOverAndDiamondsReviveTheCharacter()
     {
         var prefs = Saved(("Elmas", 30));
-        Play(prefs, Run, Fall);
+        Play(prefs, Fallen);
         Assert.True(Find("Try_Now_Screen").activeInHierarchy);
         Assert.Equal(0, Time.timeScale);
 
-        Play(prefs, Run, Fall[0], Fall[1], "click Elmas");
+        Play(prefs, Fallen, "click Elmas");
         Assert.Equal(5, PlayerPrefs.GetInt("Elmas"));
         Assert.False(Find("Try_Now_Screen").activeInHierarchy);
         Assert.Equal("Hak\n0", Get<TextMesh>("Elmas_Hak_Text").text);
         Assert.Equal(1, Time.timeScale);
         Assert.True(Get<Rigidbody2D>("Karakter").velocity.y > 40);
 
-        var output = Play(Saved(), Run, Fall[0], Fall[1], "frames 290");
+        var output = Play(Saved(), Fallen, "frames 290");
         Assert.True(Find("Game_Over").activeInHierarchy);
         Assert.Contains("Interstitial ad shown", output);
         Assert.Contains("Sound: Sesler/1/Game Over/", output);
 
-        Play(Saved(), Run, Fall[0], Fall[1], "click Gec", "click Retry");
+        Play(Saved(), Fallen, "click Gec", "click Retry");
         Assert.False(Find("Game_Over").activeInHierarchy);
         Assert.InRange(Find("Karakter").transform.position.y, -0.52f, -0.5f);
 
-        Play(Saved(), Run, Fall[0], Fall[1], "click Gec", "click Game_Over_Main_Menu");
+        Play(Saved(), Fallen, "click Gec", "click Game_Over_Main_Menu");
         Assert.True(Find("Ana_Menu").activeInHierarchy);
         Assert.False(Find("Oyun_Ekrani").activeSelf);
     }

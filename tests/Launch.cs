@@ -15,6 +15,8 @@ static class Launch
     /// <summary>The intro, then the countdown of a run: the game plays.</summary>
     public static readonly string[] Menu = { "frames 300" };
     public static readonly string[] Run = { "frames 300", "click Play_Button", "frames 150" };
+    /// <summary>A run in which the character bounced once, then fell: Try Now is open.</summary>
+    public static readonly string[] Fallen = Run.Concat(new[] { "touch Karakter Zemin_Grass_Sabit", "frames 120" }).ToArray();
 
     /// <summary>The phones of this test run, emptied when it begins.</summary>
     static readonly string Folder = Path.Combine(Path.GetTempPath(), "game-tests");

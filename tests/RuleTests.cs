@@ -12,8 +12,6 @@ using static Launch;
 
 public class RuleTests
 {
-    static readonly string[] Fall = { "touch Karakter Zemin_Grass_Sabit", "frames 120" };
-
     [Fact]
     public void LevelsNeed250ThenRiseBy250500750And1000InTheCharacterAndTheGameOverBar()
     {
@@ -122,7 +120,7 @@ public class RuleTests
     [Fact]
     public void PopupsHaltTheTryNowCountdownAndOnceBothRevivesAreSpentAFallEndsTheRunAtOnce()
     {
-        var output = Play(Saved(("Elmas", 10)), Run, Fall[0], Fall[1], "click Elmas", "show Loading_Bar", "frames 20", "show Loading_Bar",
+        var output = Play(Saved(("Elmas", 10)), Fallen, "click Elmas", "show Loading_Bar", "frames 20", "show Loading_Bar",
             "click Elmas_Yok/Exit_Button", "offline", "click Reklam", "show Loading_Bar", "frames 20", "show Loading_Bar");
         Assert.True(Find("Internet_Yok").activeSelf);
         var fills = Array.FindAll(output.Split('\n'), l => l.StartsWith("Loading_Bar:"));
@@ -130,7 +128,7 @@ public class RuleTests
         Assert.Equal(fills[2], fills[3]);
         Assert.Equal(10, PlayerPrefs.GetInt("Elmas"));
 
-        output = Play(Saved(("Elmas", 30)), Run, Fall[0], Fall[1], "click Elmas", "frames 330", "click Reklam", "show Reklam_Hak_Text", "frames 330");
+        output = Play(Saved(("Elmas", 30)), Fallen, "click Elmas", "frames 330", "click Reklam", "show Reklam_Hak_Text", "frames 330");
         Assert.Contains("Reklam_Hak_Text: inactive (parent hidden), position", output);
         Assert.Contains("Olunce_Devam_İzlendi", output);
         Assert.True(Find("Game_Over").activeInHierarchy);
