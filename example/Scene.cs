@@ -281,7 +281,7 @@ public static class Scene
         {
             t.Char = karakter; t.Game_Over = gameOver; t.Try_Now_Screen = tryNow; t.Gec = tries[0].gameObject; t.Tabela = tabela;
             t.Elmas_Score = elmasScore; t.Pause_Button = pauseButton; t.Reklam_Button = tries[1].gameObject; t.Elmas_Button = tries[2].gameObject;
-            t.Kus_Sesi = animAc.Kuş_Ses.gameObject; t.Ruzgar_Sesi = animAc.Rüzgar_Ses.gameObject; t.Uzay_Sesi = uzay;
+            t.Kus_Sesi = doga; t.Ruzgar_Sesi = kis; t.Uzay_Sesi = uzay;
             t.Internet_Yok = internetYok; t.Elmas_Yok = elmasYok; t.Pause_Script = pauseStart; t.Char_Script = character;
             t.Elmas_Hak_Text = elmasHak; t.Reklam_Hak_Text = reklamHak; t.Loading_Bar = loading.transform; t.Ses_Source = sounds; t.AdsSettings_Script = ads;
         }

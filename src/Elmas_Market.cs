@@ -888,12 +888,12 @@ public class Kafa_Satin_Al : MonoBehaviour
 
 
     /// <summary>
-    /// Same clip choice as the preview script's Ses_Ac, but it does not check "Ses_seviyesi" and
-    /// plays every time it is called; it is reached only from the head branch, where Ses_Source was
-    /// set.
+    /// Same clip choice as the preview script's Ses_Ac, and like it plays only while "Ses_seviyesi"
+    /// is 1; it is reached only from the head branch, where Ses_Source was set.
     /// </summary>
     void Ses_Ac(int Obj_ID)
     {
+        if (PlayerPrefs.GetInt("Ses_seviyesi") != 1) return;
         if (Obj_ID == 1 || Obj_ID == 2 || Obj_ID == 3 || Obj_ID == 5 || Obj_ID == 7 || Obj_ID == 8 || Obj_ID == 9)
         {
             Ses_Dosyası = Resources.Load<AudioClip>("Sesler/" + Obj_ID + "/Anasayfa/" + Random.Range(1, 4));

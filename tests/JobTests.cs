@@ -62,9 +62,10 @@ public class JobTests
     [Fact]
     public void TheSoundSwitchSilencesEveryClipAndItsSpriteFollows()
     {
-        var prefs = NewPrefs();
-        var silent = Play(prefs, Menu, "click Ses", "click Kafalar_Button", "click Kafa_2");
+        var prefs = Saved(("Kafa_2", 1));
+        var silent = Play(prefs, Menu, "click Ses", "click Kafalar_Button", "click Kafa_2", "click Kafa_Satin_Alma_2");
         Assert.Contains("sprite Ana_Menu/Kapali", Show("Ses"));
+        Assert.Equal(2, PlayerPrefs.GetInt("Kullanılan_Kafa"));
         Assert.DoesNotContain("Sound:", silent);
 
         var loud = Play(prefs, "frames 13", "show Intro_Ses", "frames 287", "click Ses", "click Kafalar_Button", "click Kafa_2");
@@ -169,9 +170,11 @@ public class JobTests
         Assert.True(Find("Game_Over").activeInHierarchy);
         Assert.Contains("Interstitial ad shown", output);
         Assert.Contains("Sound: Sesler/1/Game Over/", output);
+        Assert.False(Find("Doga_Sesi").activeSelf);
 
         Play(Saved(), Fallen, "click Gec", "click Retry");
         Assert.False(Find("Game_Over").activeInHierarchy);
+        Assert.True(Find("Doga_Sesi").activeSelf);
         Assert.InRange(Find("Karakter").transform.position.y, -0.52f, -0.5f);
 
         Play(Saved(), Fallen, "click Gec", "click Game_Over_Main_Menu");
