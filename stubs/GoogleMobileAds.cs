@@ -1,7 +1,8 @@
 /*
  * Stand-in for the Google Mobile Ads classes that src/GoogleMobileAds lacks (an ad service; not
  * the service): requests load at once, and a shown ad counts as watched to the end. Showing raises
- * OnAdStarted, OnAdRewarded for the rewarded video, then OnAdClosed; the ad is then used up.
+ * OnAdStarted, OnAdRewarded for the rewarded video, then OnAdClosed; the ad is then used up. An
+ * interstitial is used once: after it was shown or destroyed it loads no other ad.
  */
 using System;
 using UnityEngine;
@@ -26,7 +27,7 @@ namespace GoogleMobileAds.Api
     public class InterstitialAd
     {
         readonly string adUnitId;
-        bool loaded;
+        bool loaded, used;
 
         public InterstitialAd(string adUnitId) { this.adUnitId = adUnitId; }
 
@@ -34,12 +35,15 @@ namespace GoogleMobileAds.Api
 
         public bool IsLoaded() => loaded;
 
-        public void LoadAd(AdRequest request) => loaded = true;
+        public void LoadAd(AdRequest request) => loaded = !used;
+
+        public void Destroy() { used = true; loaded = false; }
 
         public void Show()
         {
             if (!loaded) return;
             loaded = false;
+            used = true;
             Debug.Log("Interstitial ad shown: " + adUnitId);
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }

@@ -50,6 +50,8 @@ namespace UnityEngine
 
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 
+        public static Quaternion identity => new Quaternion(0, 0, 0, 1);
+
         /// <summary>In degrees, for rotations about z, then x, then y, as Unity orders them.</summary>
         public Vector3 eulerAngles
         {

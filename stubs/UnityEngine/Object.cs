@@ -103,7 +103,16 @@ namespace UnityEngine
         public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
         public Vector3 localEulerAngles { get; set; }
 
-        public Quaternion localRotation { set => localEulerAngles = value.eulerAngles; }
+        /// <summary>A quaternion of zero length is no rotation: Unity logs an error and the rotation stays.</summary>
+        public Quaternion localRotation
+        {
+            set
+            {
+                if (value.x * value.x + value.y * value.y + value.z * value.z + value.w * value.w < 1e-6f)
+                    Debug.LogError("Quaternion To Matrix conversion failed because input Quaternion is invalid");
+                else localEulerAngles = value.eulerAngles;
+            }
+        }
 
         public Vector3 position
         {
