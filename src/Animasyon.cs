@@ -120,7 +120,7 @@ public class Animasyon : MonoBehaviour
         Kafa.sprite = Kafa_Dizi[0].sprite;
         if (Zemin_Sabit.tag == "Yok")
         {
-            Kafa.transform.localRotation = new Quaternion(0, 0, 0, 0);
+            Kafa.transform.localRotation = Quaternion.identity;
 
             if (GetComponent<Rigidbody2D>().velocity.x > -0.04f && GetComponent<Rigidbody2D>().velocity.x < 0.04f)
             {

@@ -36,11 +36,11 @@ public class Hakkinda_Scrool : MonoBehaviour
 		// Pulls back any step that overshot a limit.
 		if (this.Roket_Screen.transform.localPosition.y < 0f)
 		{
-			this.Roket_Screen.transform.localPosition = new Vector3(this.Roket_Screen.transform.position.x, 0f, this.Roket_Screen.transform.position.z);
+			this.Roket_Screen.transform.localPosition = new Vector3(this.Roket_Screen.transform.localPosition.x, 0f, this.Roket_Screen.transform.localPosition.z);
 		}
 		else if (this.Roket_Screen.transform.localPosition.y > 10.65f)
 		{
-			this.Roket_Screen.transform.localPosition = new Vector3(this.Roket_Screen.transform.position.x, 10.65f, this.Roket_Screen.transform.position.z);
+			this.Roket_Screen.transform.localPosition = new Vector3(this.Roket_Screen.transform.localPosition.x, 10.65f, this.Roket_Screen.transform.localPosition.z);
 		}
 		this.Mouse = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 	}

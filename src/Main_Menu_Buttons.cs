@@ -103,7 +103,7 @@ public class Main_Menu_Buttons : MonoBehaviour {
             PlayerPrefs.SetString("Şimdiki_Sayfa", "Kafa_Al_Ekranı");
         }
         if (gameObject.name == "Roket") {
-            Roketler.transform.localPosition = new Vector3(Roketler.transform.position.x,0.1f,Roketler.transform.position.z);
+            Roketler.transform.localPosition = new Vector3(Roketler.transform.localPosition.x,0.1f,Roketler.transform.localPosition.z);
             Analytics.CustomEvent("Roket_Al_Ekranı");
             PlayerPrefs.SetString("Şimdiki_Sayfa", "Roket_Al_Ekranı"); 
         }
@@ -125,7 +125,7 @@ public class Main_Menu_Buttons : MonoBehaviour {
             Tabela.transform.localPosition = new Vector3(0,  4.75f,5);
             Level_Bar.transform.localPosition = new Vector3(0,0f,-5 );
 
-            Karakter_Script.gameObject.transform.localRotation =new Quaternion(0,0,0,0);
+            Karakter_Script.gameObject.transform.localRotation =Quaternion.identity;
             Karakter_Script.gameObject.GetComponent<Animator>().SetBool("AC", false);
             Skiller.SetActive(false);
             Game_Over_Ac.SetActive(true);
@@ -141,7 +141,7 @@ public class Main_Menu_Buttons : MonoBehaviour {
             Tabela.transform.localPosition = new Vector3(0, 4.75f, 5);
             Level_Bar.transform.localPosition = new Vector3(0, 0f, -5);
 
-            Karakter_Script.gameObject.transform.localRotation = new Quaternion(0, 0, 0, 0);
+            Karakter_Script.gameObject.transform.localRotation = Quaternion.identity;
             Karakter_Script.gameObject.GetComponent<Animator>().SetBool("AC", false);
             Skiller.SetActive(false);
             Game_Over_Kapat.SetActive(false);
@@ -155,7 +155,7 @@ public class Main_Menu_Buttons : MonoBehaviour {
             PlayerPrefs.SetString("Şimdiki_Sayfa", "Ana Menü");
             PlayerPrefs.SetInt("Animasyon_Acik" ,1);
             Sabit_Zemin.tag = "Yok";
-            Karakter_Script.gameObject.transform.localRotation = new Quaternion(0, 0, 0, 0);
+            Karakter_Script.gameObject.transform.localRotation = Quaternion.identity;
             Karakter_Script.gameObject.GetComponent<Animator>().SetBool("AC", false);
             Tabela.transform.localPosition = new Vector3(0, 4.75f, 5);
             Level_Bar.transform.localPosition = new Vector3(0, 0f, -5);
@@ -173,7 +173,7 @@ public class Main_Menu_Buttons : MonoBehaviour {
             Sabit_Zemin.tag = "Yok";
             PlayerPrefs.SetInt("Score", 0);
          
-            Karakter_Script.gameObject.transform.localRotation = new Quaternion(0, 0, 0, 0);
+            Karakter_Script.gameObject.transform.localRotation = Quaternion.identity;
             Karakter_Script.gameObject.GetComponent<Animator>().SetBool("AC", false);
             Tabela.transform.localPosition = new Vector3(0, 4.75f, 5);
             Level_Bar.transform.localPosition = new Vector3(0, 0f, -5);
