@@ -81,6 +81,10 @@ public class Zemin_Animasyon : MonoBehaviour {
 
 	void Anim_Dur(){
 
+		// Keeps the direction it went, for Anim_Devam_Et; the flag stops it again every frame.
+		if (This_Rig.velocity.x != 0) {
+			Eski_velocity_x = This_Rig.velocity.x;
+		}
 		This_Rig.velocity = new Vector2 (0, This_Rig.velocity.y);
 
 

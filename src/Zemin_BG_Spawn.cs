@@ -12,6 +12,7 @@ using UnityEngine.UI;
 using GoogleMobileAds;
 using GoogleMobileAds.Api;
 using System;
+using System.Linq;
 using UnityEngine.Advertisements;
 
 public class Zemin_BG_Spawn : MonoBehaviour {
@@ -133,8 +134,8 @@ public class Zemin_BG_Spawn : MonoBehaviour {
     }
     /// <summary>
     /// Drops a released platform in two phases. First it unfreezes Y so gravity pulls it down. Once
-    /// it falls faster than 2.5 units per second, it is placed again at the top with the current
-    /// stage's width range and sprite set.
+    /// it falls faster than 2.5 units per second, its gems go back to the pool and it is placed again
+    /// at the top with the current stage's width range and sprite set.
     /// </summary>
     void Zemin_Yok_Et(GameObject Zemin, float Sayac)
     {
@@ -144,6 +145,12 @@ public class Zemin_BG_Spawn : MonoBehaviour {
         }
         else
         {
+            // Its gems go back to the pool, as in OnTriggerStay2D.
+            foreach (Transform Elmas in Zemin.transform.Cast<Transform>().Where(t => t.tag == "Elmas").ToArray())
+            {
+                Elmas.parent = Elmaslar.transform;
+                Elmas.position = new Vector3(5f, 0, 0);
+            }
             // Stage table: up to 500 placements grass widths 2 to 4, then ice 2 to 3, ice 1 to 3,
             // fire 1 to 2, and only the narrowest fire width above 1500.
             if (Zemin_Sayaci <= 500)
@@ -293,11 +300,13 @@ public class Zemin_BG_Spawn : MonoBehaviour {
         
         Son_Random = 0;
         En_Yuksek_Bulut = 70;
+        Gecis_Bg.transform.position = new Vector3(0, -20, 0);
         En_Alt_Zemin = -20;
         Max_Yok_Olma_Sayacı = 0.6f;
         Yok_Olma_Sayacı = -5;
         Düşecek_Zemin = 0;
         Zemin_Sayaci = 0;
+        Random_Zemin_Anim = 0;
         Roket_Süresi = 0;
         Elmas_Süresi = 0;
         En_Yuksek_Zemin = Zemin_Aralığı - 1.8f;
@@ -489,8 +498,8 @@ public class Zemin_BG_Spawn : MonoBehaviour {
                 else if (Elmas_Süresi >= 2 && UnityEngine.Random.Range(1, 20) == 1)
                 {
                     // Gem has a 1 in 19 chance; it is parented to the platform 0.7 above its
-                    // centre, so it moves with the platform until OnTriggerStay2D returns it to
-                    // Elmaslar.
+                    // centre, so it moves with the platform until OnTriggerStay2D or Zemin_Yok_Et
+                    // returns it to Elmaslar.
                     foreach (Transform Elmas in Elmaslar.GetComponentInChildren<Transform>())
                     {
                         if (Elmas.transform.position == new Vector3(5f, 0, Elmas.transform.position.z))
@@ -644,7 +653,7 @@ public class Zemin_BG_Spawn : MonoBehaviour {
         {
             // Gems parented to the platform go back to the Elmaslar pool at the parking spot
             // before the platform is moved.
-            foreach (Transform Elmas in Other.gameObject.GetComponentInChildren<Transform>())
+            foreach (Transform Elmas in Other.gameObject.GetComponentInChildren<Transform>().Cast<Transform>().ToArray())
             {
 
                 if (Elmas.tag == "Elmas")
