@@ -69,11 +69,25 @@ public class AdsSettings : MonoBehaviour {
 		
 	}
 
+    // The rewarded video is one object for the whole app, so a destroyed settings object lets go of it.
+    void OnDestroy () {
+        OdulluReklam_Izle_Kazan.OnAdRewarded -= OdulluReklam_Izle_Kazan_OnAdRewarded;
+        OdulluReklam_Izle_Kazan.OnAdClosed -= Close_Video;
+        OdulluReklam_Izle_Kazan.OnAdStarted -= OdulluReklam_Izle_Kazan_OnAdStarted;
+    }
+
 
 
     public void Close_Video(object sender, System.EventArgs args)
     {
         LoadVideoAd();
+        // An interstitial is used once: a new one takes the next ad.
+        if (!Olunce_Goster.IsLoaded())
+        {
+            Olunce_Goster.Destroy();
+            Olunce_Goster = new InterstitialAd(OlunceGenisID);
+            Olunce_Goster.OnAdClosed += Close_Video;
+        }
         LoadGenisAd();
     }
 

@@ -7,6 +7,7 @@
  * and fires a skill. The cooldown timers are the only per-instance state; Update counts them down,
  * and whether Circle is active decides if a skill may fire.
  */
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
@@ -193,7 +194,7 @@ public class Skill_Script : MonoBehaviour {
 			
 				// Adding 1 before cutting at the decimal point rounds the shown seconds up. For
 				// example, 59.3 left becomes 60.3 and shows 60, and anything just below 0 shows 0.
-				CoolDown.text = (RoketCD + 1).ToString ().Split ('.') [0];
+				CoolDown.text = (RoketCD + 1).ToString (CultureInfo.InvariantCulture).Split ('.') [0];
 
 
 			}
@@ -296,14 +297,14 @@ public class Skill_Script : MonoBehaviour {
 				}
 
 				// Rounded up the same way as the rocket countdown.
-				CoolDown.text = (X2_CD + 1).ToString ().Split ('.') [0];
+				CoolDown.text = (X2_CD + 1).ToString (CultureInfo.InvariantCulture).Split ('.') [0];
 			}
 		}
 	}
 
 	/// <summary>
 	/// Each block tests this object's name, so a click runs only the blocks for the clicked button.
-	/// A skill's buy and use checks are separate ifs, and both are evaluated on the same click.
+	/// A skill's use check is the else of its buy check, so the click that buys it does not fire it.
 	/// </summary>
 	private void OnMouseDown ()
 	{
@@ -418,7 +419,7 @@ public class Skill_Script : MonoBehaviour {
 
 		// Firing requires Circle to be inactive, meaning the cooldown has run out. It sets
 		// Aktif_Skill to 1, starts a 15-second cooldown and counts the use in Kullanılan_Zıplama.
-		if (gameObject.name == "2x_Skill" && !Circle.activeSelf && PlayerPrefs.GetInt ("1_2x_Skill_SatınAl_" + PlayerPrefs.GetInt ("Kullanılan_Kafa")) == 1)
+		else if (gameObject.name == "2x_Skill" && !Circle.activeSelf && PlayerPrefs.GetInt ("1_2x_Skill_SatınAl_" + PlayerPrefs.GetInt ("Kullanılan_Kafa")) == 1)
 		{
 			PlayerPrefs.SetInt ("Aktif_Skill", 1);
 
@@ -447,7 +448,7 @@ public class Skill_Script : MonoBehaviour {
 		}
 		// Firing sets Aktif_Skill to 2, plays the character's skill sound, starts a 60-second
 		// cooldown and counts the use in Kullanılan_Uçma.
-		if (gameObject.name == "Roket_Skill" && !Circle.activeSelf && PlayerPrefs.GetInt ("1_Roket_Skill_Al_" + PlayerPrefs.GetInt ("Kullanılan_Kafa")) == 1)
+		else if (gameObject.name == "Roket_Skill" && !Circle.activeSelf && PlayerPrefs.GetInt ("1_Roket_Skill_Al_" + PlayerPrefs.GetInt ("Kullanılan_Kafa")) == 1)
 		{
 			PlayerPrefs.SetInt ("Aktif_Skill", 2);
 			Ses_Baslat ();
