@@ -95,6 +95,13 @@ public class JobTests
         Assert.Equal(21 * 1.8f + 1.8f, Find("Zemin_22").transform.position.y, 3);
         Assert.Null(Find("Zemin_2"));
         Assert.NotNull(Find("Zemin_23"));
+
+        // Once 25 platforms are placed, a background tile takes the transition background up; a new run brings it back.
+        output = Play(NewPrefs(), Run, "touch Karakter Zemin_Grass_Sabit", "pass Zemin_1 Zemin_Spawn", "pass Zemin_2 Zemin_Spawn", "pass Zemin_3 Zemin_Spawn",
+            "pass Zemin_4 Zemin_Spawn", "pass BG_1 Zemin_Spawn", "show Gecis_BG", "click Pause_Start_Button", "click Game_Over_Main_Menu2", "click Play_Button");
+        Assert.Contains("Gecis_BG: active, position (0, 24.94, 0)", output);
+        Assert.True(Find("Gecis_BG").transform.position == new Vector3(0, -20, 0));
+        Assert.DoesNotContain("Error:", output);
     }
 
     [Fact]
@@ -166,9 +173,9 @@ public class JobTests
         Assert.Equal(1, Time.timeScale);
         Assert.True(Get<Rigidbody2D>("Karakter").velocity.y > 40);
 
-        var output = Play(Saved(), Fallen, "frames 290");
+        var output = Play(Saved(), Fallen, "frames 290", "click Retry", "frames 150", "touch Karakter Zemin_Grass_Sabit", "frames 410");
         Assert.True(Find("Game_Over").activeInHierarchy);
-        Assert.Contains("Interstitial ad shown", output);
+        Assert.Equal(2, output.Split("Interstitial ad shown").Length - 1);
         Assert.Contains("Sound: Sesler/1/Game Over/", output);
         Assert.False(Find("Doga_Sesi").activeSelf);
 
@@ -186,7 +193,7 @@ public class JobTests
     public void SkillsAreBoughtUsedAndUpgradedWithDiamonds()
     {
         var prefs = Saved(("Kafa_1_Level", 10), ("Elmas", 1000));
-        var output = Play(prefs, Run, "show 2x_Skill/CoolDown", "show Roket_Skill/CoolDown", "click 2x_Skill", "click 2x_Upgrade",
+        var output = Play(prefs, Run, "show 2x_Skill/CoolDown", "show Roket_Skill/CoolDown", "click 2x_Skill", "click 2x_Upgrade", "click 2x_Skill",
             "touch Karakter Zemin_Grass_Sabit", "frames 50", "touch Karakter Zemin_1");
         Assert.Contains("CoolDown: active, position (0, -0.35, -1.12), text \"50\"", output);
         Assert.Contains("text \"300\"", output);
@@ -196,8 +203,9 @@ public class JobTests
         Assert.Equal(17.25f, Get<Rigidbody2D>("Karakter").velocity.y);
         Assert.True(Get<Animator>("Karakter").GetBool("AC"));
 
-        output = Play(prefs, Run, "click Roket_Skill");
+        output = Play(prefs, Run, "click Roket_Skill", "pref Kullanılan_Uçma", "frames 1", "click Roket_Skill");
         Assert.Equal(550, PlayerPrefs.GetInt("Elmas"));
+        Assert.Contains("Kullanılan_Uçma = 0", output);
         Assert.Contains("Sound: Sesler/Skill_Sesleri/1", output);
         Assert.InRange(Get<Rigidbody2D>("Karakter").velocity.y, 17.5f, 18f);
         Assert.True(Find("Roket_Skill/Circle").activeSelf);
@@ -314,7 +322,8 @@ public class JobTests
         Assert.False(Find("Kafa_Bilgi").activeSelf);
         Assert.True(Find("Elmas_Market").activeSelf);
         Assert.True(Find("Elmas_Market").transform.position == new Vector3(0.26f, 0, 4));
-        Play(prefs, Menu, "click Elmas_Market_Button", "click Elmas_Market/Exit_Button");
+        var output = Play(prefs, Menu, "click Elmas_Market_Button", "click Elmas_Market/Exit_Button");
         Assert.False(Find("Elmas_Market").activeSelf);
+        Assert.DoesNotContain("Error:", output);
     }
 }

@@ -80,7 +80,7 @@ public class RuleTests
         Assert.Equal(100, PlayerPrefs.GetInt("Elmas"));
         Assert.True(Find("2x_Skill/Kilit").activeSelf);
 
-        Play(Saved(("Kafa_1_Level", 13), ("Elmas", 1150)), Run, "click 2x_Skill", "click 2x_Upgrade", "click 2x_Upgrade", "click 2x_Upgrade",
+        Play(Saved(("Kafa_1_Level", 13), ("Elmas", 1150)), Run, "touch Karakter Zemin_Grass_Sabit", "click 2x_Skill", "click 2x_Upgrade", "click 2x_Upgrade", "click 2x_Upgrade",
             "click Roket_Skill", "click Roket_Upgrade", "click Roket_Upgrade", "click Roket_Upgrade");
         Assert.Equal(1150 - 50 - 100 - 150 - 200 - 300 - 100 - 200, PlayerPrefs.GetInt("Elmas"));
         Assert.Equal(1, PlayerPrefs.GetInt("4_2x_Skill_SatınAl_1"));
@@ -115,6 +115,20 @@ public class RuleTests
         Assert.Equal(2, Math.Abs(platform.GetComponent<Rigidbody2D>().velocity.x));
         Engine.Contact(platform, Find("Yan_Zemin_L"), true, 1);
         Assert.Equal(-2, platform.GetComponent<Rigidbody2D>().velocity.x);
+
+        // A moving platform placed where none move stops; placed again where all move, it goes on the way it went.
+        for (int i = 0; i < 8; i++)
+        {
+            Engine.Contact(platform, Find(i % 2 == 0 ? "Yan_Zemin_R" : "Yan_Zemin_L"), true, 1);
+            float moving = platform.GetComponent<Rigidbody2D>().velocity.x;
+            spawn.Zemin_Sayaci = 5;
+            Engine.Contact(platform, spawn.gameObject, false, 1);
+            Assert.Equal(0, platform.GetComponent<Rigidbody2D>().velocity.x);
+            spawn.Zemin_Sayaci = 2100;
+            Engine.Contact(platform, spawn.gameObject, false, 1);
+            Engine.Frame();
+            Assert.Equal(moving, platform.GetComponent<Rigidbody2D>().velocity.x);
+        }
     }
 
     [Fact]
