@@ -31,12 +31,12 @@ public class Elmas_Market : MonoBehaviour
 /// </summary>
 public class Elmas_Text_Goster : MonoBehaviour
 {
-    TextMesh This_Text = new TextMesh();
+    TextMesh This_Text;
     // Start is called before the first frame update
     void Start()
     {
-        // Replaces the field's initial value with the TextMesh on this same object, so that
-        // component must be present or the text assignments below fail.
+        // Takes the TextMesh on this same object, so that component must be present or the text
+        // assignments below fail.
         This_Text = GetComponent<TextMesh>();
 
         // Concatenating with an empty string turns the int into text; a missing key reads as 0, so
@@ -62,7 +62,7 @@ public class Ilk_Defa_Baslama : MonoBehaviour
     /// <summary>
     /// Seconds since Start, reset in Start and accumulated in Update.
     /// </summary>
-    double Toplam_Süre = new double();
+    double Toplam_Süre;
 
 
 
@@ -521,9 +521,9 @@ public class Kafa_Satin_Al : MonoBehaviour
 
 
     /// <summary>
-    /// Replaced by the real component in Start.
+    /// This object's own SpriteRenderer, fetched in Start.
     /// </summary>
-    SpriteRenderer SpriteRen = new SpriteRenderer();
+    SpriteRenderer SpriteRen;
 
     /// <summary>
     /// Parsed from Kafa_Spr's sprite name on each completed click; the purchase methods read it as

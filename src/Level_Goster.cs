@@ -54,7 +54,7 @@ public class Level_Goster : MonoBehaviour {
             }
         }
         Level_TextMesh.text = Level + "";
-        Fill_Bar.fillAmount =(float) Kalan_Exp/ (float)Gerekli_Exp;
+        Fill_Bar.fillAmount =(float) Kalan_Exp/ Gerekli_Exp;
         Eski_Gerekli_Exp = Gerekli_Exp;
         Eski_Level = Level;
         Eski_Exp = Kalan_Exp;
@@ -134,7 +134,7 @@ public class Level_Goster : MonoBehaviour {
             if (PlayerPrefs.GetInt("Kafa_" + PlayerPrefs.GetInt("Kullanılan_Kafa") + "_Exp") != 0)
             {
 
-                Exp_yüzde = (float)PlayerPrefs.GetInt("Kafa_" + PlayerPrefs.GetInt("Kullanılan_Kafa") + "_Exp") / (float)PlayerPrefs.GetInt("Gerekli_" + PlayerPrefs.GetInt("Kullanılan_Kafa") + "_Exp");
+                Exp_yüzde = (float)PlayerPrefs.GetInt("Kafa_" + PlayerPrefs.GetInt("Kullanılan_Kafa") + "_Exp") / PlayerPrefs.GetInt("Gerekli_" + PlayerPrefs.GetInt("Kullanılan_Kafa") + "_Exp");
             }else  {
                 Exp_yüzde = 0;
             }

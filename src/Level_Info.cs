@@ -13,12 +13,7 @@ public class Level_Info : MonoBehaviour
 
 	private void Update()
 	{
-		this.Text.text = string.Concat(PlayerPrefs.GetInt(string.Concat(new object[]
-		{
-			"Kafa_",
-			PlayerPrefs.GetInt("Kullanılan_Kafa"),
-			"_Level"
-		})));
+		this.Text.text = "" + PlayerPrefs.GetInt("Kafa_" + PlayerPrefs.GetInt("Kullanılan_Kafa") + "_Level");
 	}
 
 	private TextMesh Text;
