@@ -21,27 +21,22 @@ public class Main_Menu_Buttons : MonoBehaviour {
         Short = PlayerPrefs.GetInt(Hangi_kafa + "_Kullanılan_Short");
         Ayakkabı = PlayerPrefs.GetInt(Hangi_kafa + "_Kullanılan_Ayakkabı");
         Hangi_Roket = PlayerPrefs.GetInt("Kullanılan_Rokt");
-        string Ads = "Ses_Açıkmı";
-        Dictionary<string, object> AdsParameters = new Dictionary<string, object>();
-        AdsParameters.Add("Ses_" + PlayerPrefs.GetInt("Ses_seviyesi"), 1);
-        Analytics.CustomEvent(Ads, AdsParameters);
-        string Ads2 = "Görüntülenenler";
-        AdsParameters = new Dictionary<string, object>();
-        AdsParameters.Add("Görünen_Roket" , PlayerPrefs.GetInt("Görünen_Roket"));
-        Analytics.CustomEvent(Ads2, AdsParameters);
-        string Ads3 = "Kullanılan_Kafalar";
-        AdsParameters = new Dictionary<string, object>();
-        AdsParameters.Add("Kafa_ID" + Hangi_kafa,  1);
-        Analytics.CustomEvent(Ads3, AdsParameters);
-        string Ads4 = "Toplananlar";
-        AdsParameters = new Dictionary<string, object>();
-        AdsParameters.Add("Roket" , PlayerPrefs.GetInt("Toplanan_Roket"));
-        AdsParameters.Add("Score" , PlayerPrefs.GetInt("Score"));
-        Analytics.CustomEvent(Ads4, AdsParameters);
-        string Ads5 = "Geçen Süre";
-        AdsParameters = new Dictionary<string, object>();
-        AdsParameters.Add("Oyun_içi_Süre", PlayerPrefs.GetFloat("Oyun_İçi_Süre"));
-        Analytics.CustomEvent(Ads5, AdsParameters);
+        Dictionary<string, object> Parametreler = new Dictionary<string, object>();
+        Parametreler.Add("Ses_" + PlayerPrefs.GetInt("Ses_seviyesi"), 1);
+        Analytics.CustomEvent("Ses_Açıkmı", Parametreler);
+        Parametreler = new Dictionary<string, object>();
+        Parametreler.Add("Görünen_Roket" , PlayerPrefs.GetInt("Görünen_Roket"));
+        Analytics.CustomEvent("Görüntülenenler", Parametreler);
+        Parametreler = new Dictionary<string, object>();
+        Parametreler.Add("Kafa_ID" + Hangi_kafa,  1);
+        Analytics.CustomEvent("Kullanılan_Kafalar", Parametreler);
+        Parametreler = new Dictionary<string, object>();
+        Parametreler.Add("Roket" , PlayerPrefs.GetInt("Toplanan_Roket"));
+        Parametreler.Add("Score" , PlayerPrefs.GetInt("Score"));
+        Analytics.CustomEvent("Toplananlar", Parametreler);
+        Parametreler = new Dictionary<string, object>();
+        Parametreler.Add("Oyun_içi_Süre", PlayerPrefs.GetFloat("Oyun_İçi_Süre"));
+        Analytics.CustomEvent("Geçen Süre", Parametreler);
     }
     void Start () {
         if (gameObject.name == "Play_Button") {

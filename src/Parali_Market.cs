@@ -24,10 +24,9 @@ public class Parali_Market : MonoBehaviour {
     }
 
     public void ShowRewardedAd(){
-        string Ads = "Reklamlar";
         Dictionary<string, object> AdsParameters = new Dictionary<string, object>();
         AdsParameters.Add("Izle_Kazan_Açıldı", 1);
-        Analytics.CustomEvent(Ads, AdsParameters);
+        Analytics.CustomEvent("Reklamlar", AdsParameters);
         if (!Advertisement.IsReady("izle_Kazan")){
             Debug.Log(string.Format("Ads not ready for placement '{0}'", "izle_Kazan"));
             return;
@@ -88,11 +87,10 @@ public class Parali_Market : MonoBehaviour {
                 if (PlayerPrefs.GetInt("Hediye_Kodu") == 2) {
                     PlayerPrefs.SetInt("Gunluk_Hak", PlayerPrefs.GetInt("Gunluk_Hak") - 1);
                     PlayerPrefs.SetInt("Elmas", PlayerPrefs.GetInt("Elmas") + 15);
-                    string Ads = "Reklamlar";
                     Dictionary<string, object> AdsParameters = new Dictionary<string, object>();
 
                     AdsParameters.Add("Izle_Kazan_Izlendi", 1);
-                    Analytics.CustomEvent(Ads, AdsParameters);
+                    Analytics.CustomEvent("Reklamlar", AdsParameters);
                 }
                 break;
             case ShowResult.Skipped:
