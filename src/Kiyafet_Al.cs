@@ -131,42 +131,42 @@ public class Kiyafet_Al : MonoBehaviour {
 	//Kıyafetlerin elmas cinsinden fiyatları
 
 	int Fiyat_Listesi(int hangi){
-		int x = 0;
-		int YY = PlayerPrefs.GetInt ("Kıyafet_Sayac");
+		int Fiyat = 0;
+		int Kıyafet_Sayac = PlayerPrefs.GetInt ("Kıyafet_Sayac");
 		if (hangi == 1) {
-			if (YY == 1) {
-				x = 0;
+			if (Kıyafet_Sayac == 1) {
+				Fiyat = 0;
 			}
-			if (YY == 2) {
-				x = 300;
+			if (Kıyafet_Sayac == 2) {
+				Fiyat = 300;
 			}
-			if (YY == 3) {
-				x = 700;
+			if (Kıyafet_Sayac == 3) {
+				Fiyat = 700;
 			}
 		}
 		if (hangi == 2) {
-			if (YY == 1) {
-				x = 0;
+			if (Kıyafet_Sayac == 1) {
+				Fiyat = 0;
 			}
-			if (YY == 2) {
-				x = 200;
+			if (Kıyafet_Sayac == 2) {
+				Fiyat = 200;
 			}
-			if (YY == 3) {
-				x = 1000;
+			if (Kıyafet_Sayac == 3) {
+				Fiyat = 1000;
 			}
 		}
 		if (hangi == 3) {
-			if (YY == 1) {
-				x = 0;
+			if (Kıyafet_Sayac == 1) {
+				Fiyat = 0;
 			}
-			if (YY == 2) {
-				x = 300;
+			if (Kıyafet_Sayac == 2) {
+				Fiyat = 300;
 			}
-			if (YY == 3) {
-				x = 800;
+			if (Kıyafet_Sayac == 3) {
+				Fiyat = 800;
 			}
 		}
-		return x;
+		return Fiyat;
 	}
 
 

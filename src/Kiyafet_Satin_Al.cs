@@ -92,30 +92,30 @@ public class Kiyafet_Satin_Al : MonoBehaviour {
 	int FiyatAl(){
 		Tür = Hangi_Tür ();
 
-		int x = 0;
+		int Fiyat = 0;
 
 		if (Tür == "Kıyafet") {
 			if (Kıyafet.sprite.name == "1") {
-				x = 0;
+				Fiyat = 0;
 			} else if (Kıyafet.sprite.name == "2") {
-				x = 150;
+				Fiyat = 150;
 			}
 		} else if (Tür == "Short") {
 			if (Kıyafet.sprite.name == "1") {
-				x = 0;
+				Fiyat = 0;
 			} else if (Kıyafet.sprite.name == "2") {
-				x = 150;
+				Fiyat = 150;
 			}else if (Kıyafet.sprite.name == "3") {
-				x = 150;
+				Fiyat = 150;
 			}
 		} else if (Tür == "Ayakkabı") {
 			if (Kıyafet.sprite.name == "1") {
-				x = 0;
+				Fiyat = 0;
 			} else if (Kıyafet.sprite.name == "2") {
-				x = 150;
+				Fiyat = 150;
 			}
 
 		}
-		return x;
+		return Fiyat;
 	}
 }

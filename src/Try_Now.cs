@@ -14,7 +14,7 @@ using UnityEngine.Purchasing;
 
 public class Try_Now : MonoBehaviour {
 
-	private string VideoID;
+	private string GameID;
 	private string appId;
 
 	public GameObject Kilit,Char,Game_Over,Try_Now_Screen,Play_Screen,Gec, Tabela, Elmas_Score, Pause_Button,Reklam_Button,Elmas_Button, Kus_Sesi, Ruzgar_Sesi, Uzay_Sesi, Internet_Yok, Elmas_Yok;
@@ -73,7 +73,7 @@ public class Try_Now : MonoBehaviour {
 
 
 	/// <summary>
-	/// HandleShowResult2 only logs the outcome of this placement.
+	/// HandleNormalShowResult only logs the outcome of this placement.
 	/// </summary>
 	public void ShowNormal(){    
 
@@ -85,14 +85,14 @@ public class Try_Now : MonoBehaviour {
 			return;
 		}
 
-		var options = new ShowOptions { resultCallback = HandleShowResult2 };
+		var options = new ShowOptions { resultCallback = HandleNormalShowResult };
 		Advertisement.Show ("olunce_Goster",options);
 
 	}
 
 		void Start () {
-		VideoID = "YOUR_UNITY_ADS_GAME_ID";
-		Advertisement.Initialize (VideoID);
+		GameID = "YOUR_UNITY_ADS_GAME_ID";
+		Advertisement.Initialize (GameID);
 
 		Tekrar_Elmas = Tekrar_Reklam = true;
 
@@ -459,7 +459,7 @@ PlayerPrefs.SetInt("Öncelik",4);
 		}
 	}
 
-	private void HandleShowResult2 (ShowResult result)
+	private void HandleNormalShowResult (ShowResult result)
 	{
 		switch (result)
 		{

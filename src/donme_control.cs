@@ -5,16 +5,16 @@ using UnityEngine;
 
 public class donme_control : MonoBehaviour {
 
-    TextMesh Score_text;
+    TextMesh Sensor_Text;
 
 	void Start () {
 
-        Score_text = gameObject.GetComponent<TextMesh>();
+        Sensor_Text = gameObject.GetComponent<TextMesh>();
 
     }
     void Update () {
 
-        Score_text.text = "" + Input.acceleration.x;
+        Sensor_Text.text = "" + Input.acceleration.x;
 
     }
 }
