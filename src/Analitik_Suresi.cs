@@ -26,7 +26,7 @@ public class Analitik_Suresi : MonoBehaviour {
 		if (Önceki_Sayfa != Şimdiki_Sayfa) {
 			Analytics.CustomEvent("Geçen Süre", new Dictionary<string, object> {
 
-				{"" + PlayerPrefs.GetString("Önceki_Sayfa"), Toplam_Süre}
+				{PlayerPrefs.GetString("Önceki_Sayfa"), Toplam_Süre}
 	
 			});
 			// Resetting the timer and copying the current name make the next change measure from
@@ -39,7 +39,7 @@ public class Analitik_Suresi : MonoBehaviour {
 	void OnApplicationQuit() {
 		Analytics.CustomEvent("Geçen Süre", new Dictionary<string, object> {
 		
-				{"" + PlayerPrefs.GetString("Önceki_Sayfa"), Toplam_Süre}
+				{PlayerPrefs.GetString("Önceki_Sayfa"), Toplam_Süre}
 		
 			});
 	}

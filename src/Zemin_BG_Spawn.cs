@@ -357,32 +357,32 @@ public class Zemin_BG_Spawn : MonoBehaviour {
         if(Zemin_Sayaci > 30 && Zemin_Sayaci <= 500)
         {
             Random_Zemin_Anim = UnityEngine.Random.Range(1, 11);
-            Obj.GetComponent<Zemin_Animasyon>().Zemin_Hizi = 2;
+            Obj.GetComponent<Zemin_Animasyon>().Zemin_Hizi = Zemin_Anim_Hiz;
         }
         else if(Zemin_Sayaci > 500 && Zemin_Sayaci <= 750)
         {
             Random_Zemin_Anim = UnityEngine.Random.Range(1, 6);
-            Obj.GetComponent<Zemin_Animasyon>().Zemin_Hizi = 2;
+            Obj.GetComponent<Zemin_Animasyon>().Zemin_Hizi = Zemin_Anim_Hiz;
         }
         else if(Zemin_Sayaci > 750 && Zemin_Sayaci <= 1000)
         {
             Random_Zemin_Anim = UnityEngine.Random.Range(1, 5); 
-            Obj.GetComponent<Zemin_Animasyon>().Zemin_Hizi = 2;
+            Obj.GetComponent<Zemin_Animasyon>().Zemin_Hizi = Zemin_Anim_Hiz;
         }
         else if(Zemin_Sayaci > 1000 && Zemin_Sayaci <= 1500)
         {
             Random_Zemin_Anim = UnityEngine.Random.Range(1, 4);
-            Obj.GetComponent<Zemin_Animasyon>().Zemin_Hizi = 2;
+            Obj.GetComponent<Zemin_Animasyon>().Zemin_Hizi = Zemin_Anim_Hiz;
         }
         else if(Zemin_Sayaci > 1500 && Zemin_Sayaci <= 2000)
         {
             Random_Zemin_Anim = UnityEngine.Random.Range(1, 3);
-            Obj.GetComponent<Zemin_Animasyon>().Zemin_Hizi = 2;
+            Obj.GetComponent<Zemin_Animasyon>().Zemin_Hizi = Zemin_Anim_Hiz;
         }
         else if(Zemin_Sayaci > 2000)
         {
             Random_Zemin_Anim = 1;
-            Obj.GetComponent<Zemin_Animasyon>().Zemin_Hizi = 2;
+            Obj.GetComponent<Zemin_Animasyon>().Zemin_Hizi = Zemin_Anim_Hiz;
         }
         
 
