@@ -1,5 +1,5 @@
 /*
- * The rules that the jobs rest on: level thresholds, prices and short balances, platform stages,
+ * The rules that the game rests on: level thresholds, prices and short balances, platform stages,
  * revive rights, daily rights, the high score and what a paid purchase grants.
  */
 using System;

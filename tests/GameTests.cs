@@ -1,12 +1,12 @@
 /*
- * One short test for each job of the game, through the start's own scene and typed commands.
+ * One short test for each thing the game does, through the start's own scene and typed commands.
  */
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 using static Launch;
 
-public class JobTests
+public class GameTests
 {
     [Fact]
     public void FirstLaunchSeedsTheDefaultsAndALaterLaunchKeepsTheProgress()
