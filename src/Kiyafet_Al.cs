@@ -132,37 +132,37 @@ public class Kiyafet_Al : MonoBehaviour {
 
 	int Fiyat_Listesi(int hangi){
 		int Fiyat = 0;
-		int Kıyafet_Sayac = PlayerPrefs.GetInt ("Kıyafet_Sayac");
+		int KiyafetDegeri = PlayerPrefs.GetInt ("Kıyafet_Sayac");
 		if (hangi == 1) {
-			if (Kıyafet_Sayac == 1) {
+			if (KiyafetDegeri == 1) {
 				Fiyat = 0;
 			}
-			if (Kıyafet_Sayac == 2) {
+			if (KiyafetDegeri == 2) {
 				Fiyat = 300;
 			}
-			if (Kıyafet_Sayac == 3) {
+			if (KiyafetDegeri == 3) {
 				Fiyat = 700;
 			}
 		}
 		if (hangi == 2) {
-			if (Kıyafet_Sayac == 1) {
+			if (KiyafetDegeri == 1) {
 				Fiyat = 0;
 			}
-			if (Kıyafet_Sayac == 2) {
+			if (KiyafetDegeri == 2) {
 				Fiyat = 200;
 			}
-			if (Kıyafet_Sayac == 3) {
+			if (KiyafetDegeri == 3) {
 				Fiyat = 1000;
 			}
 		}
 		if (hangi == 3) {
-			if (Kıyafet_Sayac == 1) {
+			if (KiyafetDegeri == 1) {
 				Fiyat = 0;
 			}
-			if (Kıyafet_Sayac == 2) {
+			if (KiyafetDegeri == 2) {
 				Fiyat = 300;
 			}
-			if (Kıyafet_Sayac == 3) {
+			if (KiyafetDegeri == 3) {
 				Fiyat = 800;
 			}
 		}
