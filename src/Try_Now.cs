@@ -14,7 +14,7 @@ using UnityEngine.Purchasing;
 
 public class Try_Now : MonoBehaviour {
 
-	private string GameID;
+	private string gameId;
 	private string appId;
 
 	public GameObject Kilit,Char,Game_Over,Try_Now_Screen,Play_Screen,Gec, Tabela, Elmas_Score, Pause_Button,Reklam_Button,Elmas_Button, Kus_Sesi, Ruzgar_Sesi, Uzay_Sesi, Internet_Yok, Elmas_Yok;
@@ -91,8 +91,8 @@ public class Try_Now : MonoBehaviour {
 	}
 
 		void Start () {
-		GameID = "YOUR_UNITY_ADS_GAME_ID";
-		Advertisement.Initialize (GameID);
+		gameId = "YOUR_UNITY_ADS_GAME_ID";
+		Advertisement.Initialize (gameId);
 
 		Tekrar_Elmas = Tekrar_Reklam = true;
 
